@@ -6,37 +6,37 @@ using Microsoft.SmallBasic.Library;
 /// </summary>
 sealed class _SmallBasicProgram
 {
-  ///<summary>  x0 </summary>
+  /// <summary>The x of the upward pyramid's base centre.</summary>
   static Primitive x0;
-  ///<summary>  y0 </summary>
+  /// <summary>The y of the upward pyramid's base centre.</summary>
   static Primitive y0;
-  ///<summary>  xs </summary>
+  /// <summary>The x of the downward pyramid's base centre.</summary>
   static Primitive xs;
-  ///<summary>  ys </summary>
+  /// <summary>The y of the downward pyramid's base centre.</summary>
   static Primitive ys;
-  ///<summary>  a </summary>
+  /// <summary>The width of each base ellipse.</summary>
   static Primitive a;
-  ///<summary>  pi </summary>
+  /// <summary>Pi, for the angles.</summary>
   static Primitive pi;
-  ///<summary>  k </summary>
+  /// <summary>How far each base ellipse is squashed vertically.</summary>
   static Primitive k;
-  ///<summary>  h </summary>
+  /// <summary>The height of each pyramid, from its base centre to its apex.</summary>
   static Primitive h;
-  ///<summary>  i </summary>
+  /// <summary>The faces drawn so far, over all frames.</summary>
   static Primitive i;
-  ///<summary>  u1 </summary>
+  /// <summary>The rotation angle of the current frame.</summary>
   static Primitive u1;
-  ///<summary>  u </summary>
+  /// <summary>The angle of the current base corner, measured from the rotation angle.</summary>
   static Primitive u;
-  ///<summary>  x </summary>
+  /// <summary>The x of the current base corner.</summary>
   static Primitive x;
-  ///<summary>  y </summary>
+  /// <summary>The y of the current base corner.</summary>
   static Primitive y;
-  ///<summary>  x1 </summary>
+  /// <summary>The x of the next base corner.</summary>
   static Primitive x1;
-  ///<summary>  y1 </summary>
+  /// <summary>The y of the next base corner.</summary>
   static Primitive y1;
-  ///<summary>  tm </summary>
+  /// <summary>Counts out the pause between frames.</summary>
   static Primitive tm;
   /// <summary>
   /// Runs the whole animation once and then returns. Every drawing value is a shared static field.
